@@ -1,4 +1,5 @@
 using UnityEngine;
+using static Songs;
 using UnityEngine.UI;
 using System;
 using GooglePlayGames;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static Songs;
 using UnityEngine.UI;
 using UnityEngine.SocialPlatforms; //dung leaderboard
 using System;
@@ -122,13 +123,6 @@ public partial class Play1Script : MonoBehaviour {
 	int DoDaiMin;
 	public int PosRD;
 	
-	string[] Bai1;
-	string[] Bai2;
-	string[] Bai3;
-	string[] Bai4;
-	string[] Bai5;
-	string[] Bai6;
-	string[] Bai7;
 	/// <summary>
 	/// Builds MotHai, the number of taps each row of bdc needs, with one entry per row.
 	/// </summary>

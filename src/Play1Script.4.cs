@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
-using UnityEngine.EventSystems;
 using System.Collections.Generic;
 using System;
 using UnityEngine.SceneManagement;
@@ -14,7 +13,7 @@ public partial class Play1Script : MonoBehaviour
 	float tgblink;
   string subject;
   string body;
-	int[] BienChayAu;
+	int[] BienChayAu = new int[61];
 	public int NhomBi;
   /// <summary>
   /// Handles a tap on one of the four bottom-row keys, Button17 to Button20. Button18Click,

@@ -91,6 +91,8 @@ public partial class Play1Script : MonoBehaviour
 
     public int BienChay;
 
+    public int BienChayMau;
+
     float DemBlink;
 
     public float BDDemBlink;

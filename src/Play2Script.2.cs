@@ -1,11 +1,10 @@
 using UnityEngine;
+using static Songs;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using System;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 public partial class Play2Script : MonoBehaviour {
 	/// <summary>

@@ -449,8 +449,8 @@ public partial class Play3Script : MonoBehaviour {
             }
             // kthienqc limits the interstitial to one showing per round.
             if (Time.time - BDDemBlink > 1.3f && !kthienqc) {
-                AdmobVNTIS._hideBanner();
-                AdmobVNTIS_Interstitial._showInterstitialImmediately();
+                AdmobMIRETRA._hideBanner();
+                AdmobMIRETRA_Interstitial._showInterstitialImmediately();
                 kthienqc = true;
             }
         }

@@ -1,13 +1,11 @@
 using UnityEngine;
+using static Songs;
 using UnityEngine.UI;
-using GooglePlayGames.BasicApi;
 using GooglePlayGames;
-using UnityEngine.SocialPlatforms.Impl;
 using System;
 
 
 using UnityEngine.SocialPlatforms;
-using UnityEngine.SocialPlatforms.GameCenter;
 
 public partial class Play3Script : MonoBehaviour {
     /////////////////////////////////////////////////Share
@@ -87,7 +85,7 @@ public partial class Play3Script : MonoBehaviour {
 
     void Start()
     {
-        AdmobVNTIS._showBanner();
+        AdmobMIRETRA._showBanner();
         kthienqc = false;
         if (PlayerPrefs.GetInt("EasyMode") == 1)
         {
