@@ -8,11 +8,11 @@ using UnityEngine.SceneManagement;
 
 public partial class Play1Script : MonoBehaviour
 {
-	float TGGiuaHaiPhim;
+	float TGGiuaHaiPhim = 0.15f;
 	string HIGHSCORE;
-	float tgblink;
-  string subject;
-  string body;
+	float tgblink = 1.5f;
+  string subject = "Piano Tiles";
+  string body = "https://play.google.com/store/apps/details?id=obvevik.vpoppianotiles";
 	int[] BienChayAu = new int[61];
 	public int NhomBi;
   /// <summary>
@@ -548,6 +548,75 @@ public partial class Play1Script : MonoBehaviour
 				KTBlink = true;
 				PlayFail ();
 				KetThuc = true;
+			}
+		}
+		// The tiles scroll down while the round runs. A row (Button1-4, 5-8, 9-12, 13-16, 17-20) that
+		// falls below Button100 still holding a black tile missed it; any other such row moves up by
+		// kcc and is painted for the next song row, its black tile in column RanDArray[PosRD].
+		if (BatDau == true && KetThuc == false && KTChuyenNguoc == false) 
+		{
+			for (int x = 1; x < 21; x++) 
+			{
+				gox = GameObject.Find ("Button" + x.ToString ());
+				Vector3 Vt = gox.transform.position;
+				Vt.y -= Speed * Time.deltaTime;
+				gox.transform.position = Vt;
+			}
+			gox1 = GameObject.Find ("Button100");
+			for (int x = 1; x < 21 && KTChuyenNguoc == false; x = x + 4) 
+			{
+				gox = GameObject.Find ("Button" + x.ToString ());
+				if (gox.transform.position.y < gox1.transform.position.y) 
+				{
+					for (int y = x; y < x + 4; y++) 
+					{
+						imx = GameObject.Find ("Button" + y.ToString ()).GetComponent<Image> ();
+						if (imx.sprite == BlackS && KTChuyenNguoc == false) 
+						{
+							NhomBi = x;
+							ButtonBiBlink = "Button" + y.ToString ();
+							MauBiBlink = BlackS;
+							Speed = 0;
+							PlayFail ();
+							KTChuyenNguoc = true;
+						}
+					}
+					if (KTChuyenNguoc == false) 
+					{
+						if (BienChayMau < DoDaiBai - 1) 
+						{
+							BienChayMau++;
+						}
+						else 
+						{
+							BienChayMau = 0;
+						}
+						for (int y = x; y < x + 4; y++) 
+						{
+							gox = GameObject.Find ("Button" + y.ToString ());
+							Vector3 Vt = gox.transform.position;
+							Vt.y += kcc;
+							gox.transform.position = Vt;
+							gox.GetComponent<Image> ().sprite = WhiteS;
+						}
+						if (PosRD < 100) 
+						{
+							PosRD++;
+						}
+						else 
+						{
+							PosRD = 0;
+						}
+						int cot = RanDArray [PosRD];
+						GameObject.Find ("Button" + (x + cot - 1).ToString ()).GetComponent<Image> ().sprite = BlackS;
+						// A two-tile row gets its second tile two columns away, never next to the first.
+						if (MotHai [BienChayMau] == 2) 
+						{
+							int cot2 = cot > 2 ? cot - 2 : cot + 2;
+							GameObject.Find ("Button" + (x + cot2 - 1).ToString ()).GetComponent<Image> ().sprite = BlackS;
+						}
+					}
+				}
 			}
 		}
 		// Shifts all 20 buttons up by kc. It then moves the four buttons starting at NhomBi to

@@ -9,10 +9,10 @@ public partial class Play2Script : MonoBehaviour
     /// <summary>
     /// Length of the shortest song, set in Awake and used to scale the score.
     /// </summary>
-    int DoDaiMin;
+    int DoDaiMin = int.MaxValue;
     string HIGHSCORE;
-    float TGGiuaHaiPhim;
-    float tgblink;
+    float TGGiuaHaiPhim = 0.15f;
+    float tgblink = 1.5f;
 
     void Awake()
     {
@@ -590,8 +590,7 @@ public partial class Play2Script : MonoBehaviour
             TongTG = Time.time - BatDauDem;
             // Milliseconds per row, scaled down for songs longer than the shortest one; lower is
             // better. Example: 20 s over 100 rows with DoDaiMin 50 gives 200 / (1 + 0.1 * 100 /
-            // 50) = 200 / 1.2, about 166. A DoDaiMin of 0 makes the divisor infinite and the score
-            // 0.
+            // 50) = 200 / 1.2, about 166.
             CS = TongTG / DoDaiBai * 1000 / (1 + 0.1f * DoDaiBai / DoDaiMin);
         }
 

@@ -177,8 +177,8 @@ public partial class Play2Script : MonoBehaviour {
 
 
 
-	private string subject ;
-	private string body ;
+	private string subject = "Piano Tiles";
+	private string body = "https://play.google.com/store/apps/details?id=obvevik.vpoppianotiles";
 
 
 

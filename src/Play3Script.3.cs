@@ -497,6 +497,63 @@ public partial class Play3Script : MonoBehaviour {
             KetThuc = true;
         }
 
+        // The tiles scroll down while the round runs. A row (Button1-4, 5-8, 9-12, 13-16, 17-20)
+        // that falls below Button100 still holding a black tile missed it; any other such row moves
+        // up by kcc and is painted for the next song row: a rest row ("") stays white, any other
+        // gets its black tile in column RanDArray[PosRD].
+        if (BatDau && !KetThuc && !KTChuyenNguoc) {
+            for (int i = 1; i < 21; i++) {
+                gox = GameObject.Find("Button" + i.ToString());
+                Vector3 temp = gox.transform.position;
+                temp.y -= Speed * Time.deltaTime;
+                gox.transform.position = temp;
+            }
+            gox1 = GameObject.Find("Button100");
+            for (int i = 1; i < 21 && !KTChuyenNguoc; i += 4) {
+                gox = GameObject.Find("Button" + i.ToString());
+                if (gox.transform.position.y < gox1.transform.position.y) {
+                    for (int j = i; j < i + 4; j++) {
+                        imx = GameObject.Find("Button" + j.ToString()).GetComponent<Image>();
+                        if (imx.sprite == BlackS && !KTChuyenNguoc) {
+                            NhomBi = i;
+                            ButtonBiBlink = "Button" + j.ToString();
+                            MauBiBlink = BlackS;
+                            Speed = 0;
+                            PlayFail();
+                            KTChuyenNguoc = true;
+                        }
+                    }
+                    if (!KTChuyenNguoc) {
+                        if (BienChayMau < DoDaiBai - 1)
+                            BienChayMau++;
+                        else
+                            BienChayMau = 0;
+                        for (int j = i; j < i + 4; j++) {
+                            gox = GameObject.Find("Button" + j.ToString());
+                            Vector3 temp = gox.transform.position;
+                            temp.y += kcc;
+                            gox.transform.position = temp;
+                            gox.GetComponent<Image>().sprite = WhiteS;
+                        }
+                        if (BaiDuocChon[BienChayMau] != "") {
+                            if (PosRD < 100)
+                                PosRD++;
+                            else
+                                PosRD = 0;
+                            int col = RanDArray[PosRD];
+                            GameObject.Find("Button" + (i + col - 1).ToString()).GetComponent<Image>().sprite = BlackS;
+                            // A two-tile row gets its second tile two columns away, never next to
+                            // the first.
+                            if (MotHai[BienChayMau] == 2) {
+                                int col2 = col > 2 ? col - 2 : col + 2;
+                                GameObject.Find("Button" + (i + col2 - 1).ToString()).GetComponent<Image>().sprite = BlackS;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
         // Shifts all twenty tiles up by kc, then moves the four tiles starting at NhomBi to the
         // Vt3Day1 row as white and ends the round. PlayFail is not called here, and ButtonBiBlink
         // keeps whatever it held before.

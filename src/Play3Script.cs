@@ -234,7 +234,7 @@ public partial class Play3Script : MonoBehaviour {
             textmoded.text = "Tiles Easy";
         }
         Text tx = EasyGO.GetComponent<Text>();
-        tx.text = "BEST SCORE: "+PlayerPrefs.GetInt("HIGHSCORE").ToString();
+        tx.text = "BEST SCORE: "+PlayerPrefs.GetInt(HIGHSCORE).ToString();
         tx = ScoreGO.GetComponent<Text>();
         tx.text =string.Empty;
         Au = GetComponents<AudioSource>();
