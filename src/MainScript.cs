@@ -661,10 +661,9 @@ public class MainScript : MonoBehaviour {
 		CanSong.enabled = true;
 		AdmobMIRETRA._hideBanner ();
 
-		// Only songs 2 to 35 are processed here. Songs 0 and 1 and songs 36 to 67 are left as the
-		// scene set them, although Awake creates Buy keys up to 67 and buy handlers exist up to
-		// 67.
-		for (int i = 2; i < 36; i++) {
+		// Songs 2 to 67 are processed here, as far as Awake creates Buy keys and buy handlers
+		// exist. Songs 0 and 1 are left as the scene set them.
+		for (int i = 2; i < 68; i++) {
 			// Buy1 and Buy2 default to 1 in Awake, so song 2 starts owned. Every other song from 3
 			// up starts locked until its buy handler sets its key to 1.
 			if(PlayerPrefs.GetInt("Buy"+i.ToString())==1)
@@ -742,18 +741,18 @@ public class MainScript : MonoBehaviour {
 		// is usually still 0 here. In that case scores are reported and the leaderboard opens only
 		// on a later tap, after the callback has stored 1.
 		if (PlayerPrefs.GetInt ("DaLogin") == 1) {
-			// Each HighScorePlayN key is reported to the leaderboard with the same index. Keys 2
-			// and 3 start at 9999 in Awake, so an unplayed mode reports 9999 for those two and 0
-			// for the others.
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "YOUR_LEADERBOARD_ID_0", (bool success) => {});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "YOUR_LEADERBOARD_ID_1", (bool success) => {});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "YOUR_LEADERBOARD_ID_2", (bool success) => {});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "YOUR_LEADERBOARD_ID_3", (bool success) => {});
+			// Each HighScorePlayN key is reported to its mode's leaderboard in GPGIds. Keys 2 and 3
+			// start at 9999 in Awake, so an unplayed mode reports 9999 for those two and 0 for the
+			// others.
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), GPGIds.leaderboard_endless_tiles_easy, (bool success) => {});
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), GPGIds.leaderboard_endless_tiles_hard, (bool success) => {});
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), GPGIds.leaderboard_limited_tiles_hard, (bool success) => {});
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), GPGIds.leaderboard_limited_tiles_easy, (bool success) => {});
 			// ShowLeaderboardUI is called three times in this block: once after the first four
 			// reports and twice after the last two.
 			Social.ShowLeaderboardUI ();
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "YOUR_LEADERBOARD_ID_4", (bool success) => {});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "YOUR_LEADERBOARD_ID_5", (bool success) => {});
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), GPGIds.leaderboard_rhythm_tiles_easy, (bool success) => {});
+			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), GPGIds.leaderboard_rhythm_tiles_hard, (bool success) => {});
 			Social.ShowLeaderboardUI ();
 			Social.ShowLeaderboardUI ();
 		}
@@ -2477,8 +2476,7 @@ public class MainScript : MonoBehaviour {
 
 	/// <summary>
 	/// Every ButtonNCC stores index N as the selected song and closes the song list. Whether N is
-	/// unlocked is enforced only by MoreSongClick disabling locked buttons, and only for indices 2
-	/// to 35.
+	/// unlocked is enforced only by MoreSongClick disabling locked buttons, for indices 2 to 67.
 	/// </summary>
 	public void Button0CC(){
 		ClickS.Play();

@@ -57,25 +57,25 @@ public partial class Play1Script : MonoBehaviour
 
         // post Score
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"),
-			"YOUR_LEADERBOARD_ID_0", (bool success) =>
+			GPGIds.leaderboard_endless_tiles_easy, (bool success) =>
 			{
 
 			});
 
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"),
-			"YOUR_LEADERBOARD_ID_1", (bool success) =>
+			GPGIds.leaderboard_endless_tiles_hard, (bool success) =>
 			{
 
 			});
 
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"),
-			"YOUR_LEADERBOARD_ID_2", (bool success) =>
+			GPGIds.leaderboard_limited_tiles_hard, (bool success) =>
 			{
 
 			});
 
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"),
-			"YOUR_LEADERBOARD_ID_3", (bool success) =>
+			GPGIds.leaderboard_limited_tiles_easy, (bool success) =>
 			{
 
 			});
@@ -84,13 +84,13 @@ public partial class Play1Script : MonoBehaviour
 
 
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"),
-			"YOUR_LEADERBOARD_ID_4", (bool success) =>
+			GPGIds.leaderboard_rhythm_tiles_easy, (bool success) =>
 			{
 
 			});
 
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"),
-			"YOUR_LEADERBOARD_ID_5", (bool success) =>
+			GPGIds.leaderboard_rhythm_tiles_hard, (bool success) =>
 			{
 
 			});
@@ -151,7 +151,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un1")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>10)
 			{
 				PlayerPrefs.SetInt("Un1",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_1", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_10_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -161,7 +161,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un2")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>20)
 			{
 				PlayerPrefs.SetInt("Un2",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_2", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_20_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -172,7 +172,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un3")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>50)
 			{
 				PlayerPrefs.SetInt("Un3",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_3", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_50_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -182,7 +182,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un4")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>100)
 			{
 				PlayerPrefs.SetInt("Un4",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_4", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_100_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -193,7 +193,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un5")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>200)
 			{
 				PlayerPrefs.SetInt("Un5",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_5", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_200_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -203,7 +203,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un6")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>300)
 			{
 				PlayerPrefs.SetInt("Un6",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_6", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_300_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -213,7 +213,7 @@ public partial class Play1Script : MonoBehaviour
 			if (PlayerPrefs.GetInt("Un7")==0 && PlayerPrefs.GetInt("SoLanPlayNew")>500)
 			{
 						PlayerPrefs.SetInt("Un7",1);
-				Social.ReportProgress("YOUR_ACHIEVEMENT_ID_7", 100.0, (bool success) =>
+				Social.ReportProgress(GPGIds.achievement_play_500_games, 100.0, (bool success) =>
 				{
 				
 				});
@@ -229,7 +229,7 @@ public partial class Play1Script : MonoBehaviour
 				{
 
 					PlayerPrefs.SetInt("Un8",1);
-					Social.ReportProgress("YOUR_ACHIEVEMENT_ID_8", 100.0, (bool success) =>
+					Social.ReportProgress(GPGIds.achievement_endless_tiles__300_pts, 100.0, (bool success) =>
 					{
 				
 					});
@@ -244,7 +244,7 @@ public partial class Play1Script : MonoBehaviour
 				{
 
 					PlayerPrefs.SetInt("Un9",1);
-					Social.ReportProgress("YOUR_ACHIEVEMENT_ID_9", 100.0, (bool success) =>
+					Social.ReportProgress(GPGIds.achievement_endless_tiles__600_pts, 100.0, (bool success) =>
 					{
 				
 					});
@@ -262,7 +262,7 @@ public partial class Play1Script : MonoBehaviour
 				{
 
 					PlayerPrefs.SetInt("Un10",1);
-					Social.ReportProgress("YOUR_ACHIEVEMENT_ID_10", 100.0, (bool success) =>
+					Social.ReportProgress(GPGIds.achievement_limited_tiles__300_pts, 100.0, (bool success) =>
 					{
 				
 					});
@@ -277,7 +277,7 @@ public partial class Play1Script : MonoBehaviour
 				{
 
 					PlayerPrefs.SetInt("Un11",1);
-					Social.ReportProgress("YOUR_ACHIEVEMENT_ID_11", 100.0, (bool success) =>
+					Social.ReportProgress(GPGIds.achievement_limited_tiles__200_pts, 100.0, (bool success) =>
 					{
 				
 					});

@@ -48,13 +48,13 @@ public partial class Play2Script : MonoBehaviour {
 		}
 		// Each best score is read from PlayerPrefs and sent to its own board. A key that was never
 		// saved reads as 0, so 0 is sent.
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"),"LEADERBOARD_ID_0",(bool success)=>{});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"),"LEADERBOARD_ID_1",(bool success)=>{});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"),"LEADERBOARD_ID_2",(bool success)=>{});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"),"LEADERBOARD_ID_3",(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"),GPGIds.leaderboard_endless_tiles_easy,(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"),GPGIds.leaderboard_endless_tiles_hard,(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"),GPGIds.leaderboard_limited_tiles_hard,(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"),GPGIds.leaderboard_limited_tiles_easy,(bool success)=>{});
 		Social.ShowLeaderboardUI();
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"),"LEADERBOARD_ID_4",(bool success)=>{});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"),"LEADERBOARD_ID_5",(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"),GPGIds.leaderboard_rhythm_tiles_easy,(bool success)=>{});
+		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"),GPGIds.leaderboard_rhythm_tiles_hard,(bool success)=>{});
 		Social.ShowLeaderboardUI();
 		Social.ShowLeaderboardUI ();
 	}
@@ -72,69 +72,69 @@ public partial class Play2Script : MonoBehaviour {
 				// 10, 20, 50, 100, 200, 300 and 500.
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 10) {
 					PlayerPrefs.SetInt ("Un1", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_1", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_10_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un2") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 20) {
 					PlayerPrefs.SetInt ("Un2", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_2", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_20_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un3") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 50) {
 					PlayerPrefs.SetInt ("Un3", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_3", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_50_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un4") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 100) {
 					PlayerPrefs.SetInt ("Un4", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_4", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_100_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un5") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 200) {
 					PlayerPrefs.SetInt ("Un5", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_5", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_200_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un6") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 300) {
 					PlayerPrefs.SetInt ("Un6", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_6", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_300_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un7") == 0) {
 				if (PlayerPrefs.GetInt ("SoLanPlayNew") > 500) {
 					PlayerPrefs.SetInt ("Un7", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_7", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_play_500_games, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un8") == 0) {
 				// This is met when either of the two score keys is strictly above the threshold.
 				if (PlayerPrefs.GetInt ("HighScorePlay0") > 300|| PlayerPrefs.GetInt ("HighScorePlay1") >300) {
 					PlayerPrefs.SetInt ("Un8", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_8", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_endless_tiles__300_pts, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un9") == 0) {
 				if (PlayerPrefs.GetInt ("HighScorePlay0") > 600|| PlayerPrefs.GetInt ("HighScorePlay1") >600) {
 					PlayerPrefs.SetInt ("Un9", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_9", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_endless_tiles__600_pts, 100.0f,  (bool success) => {});
 				}
 			}
 
 			if (PlayerPrefs.GetInt ("Un10") == 0) {
 				if (PlayerPrefs.GetInt ("HighScorePlay2") <300|| PlayerPrefs.GetInt ("HighScorePlay3") <300) {
 					PlayerPrefs.SetInt ("Un10", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_10", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_limited_tiles__300_pts, 100.0f,  (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un11") == 0) {
 				if (PlayerPrefs.GetInt ("HighScorePlay2") <200|| PlayerPrefs.GetInt ("HighScorePlay3") <200) {
 					PlayerPrefs.SetInt ("Un11", 1);
-					Social.ReportProgress ("ACHIEVEMENT_ID_11", 100.0f,  (bool success) => {});
+					Social.ReportProgress (GPGIds.achievement_limited_tiles__200_pts, 100.0f,  (bool success) => {});
 				}
 			}
 		}

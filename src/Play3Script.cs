@@ -50,29 +50,29 @@ public partial class Play3Script : MonoBehaviour {
         }
 
 #if UNITY_ANDROID
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), GPGIds.leaderboard_endless_tiles_easy, success =>
         {
         });
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), GPGIds.leaderboard_endless_tiles_hard, success =>
         {
         });
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), GPGIds.leaderboard_limited_tiles_hard, success =>
         {
         });
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), GPGIds.leaderboard_limited_tiles_easy, success =>
         {
         });
 
         Social.ShowLeaderboardUI();
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), GPGIds.leaderboard_rhythm_tiles_easy, success =>
         {
         });
 
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", success =>
+        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), GPGIds.leaderboard_rhythm_tiles_hard, success =>
         {
         });
 
@@ -110,49 +110,49 @@ public partial class Play3Script : MonoBehaviour {
             if (PlayerPrefs.GetInt("Un1") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 10)
             {
                 PlayerPrefs.SetInt("Un1", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN1", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_10_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un2") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 20)
             {
                 PlayerPrefs.SetInt("Un2", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN2", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_20_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un3") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 50)
             {
                 PlayerPrefs.SetInt("Un3", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN3", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_50_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un4") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") >100)
             {
                 PlayerPrefs.SetInt("Un4", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN4", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_100_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un5") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 200)
             {
                 PlayerPrefs.SetInt("Un5", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN5", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_200_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un6") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 300)
             {
                 PlayerPrefs.SetInt("Un6", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN6", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_300_games, 100.0, (bool success) =>
                 {
                 });
             }
             if (PlayerPrefs.GetInt("Un7") == 0 && PlayerPrefs.GetInt("SoLanPlayNew") > 500)
             {
                 PlayerPrefs.SetInt("Un7", 1);
-                Social.ReportProgress("ACHIEVEMENT_ID_UN7", 100.0, (bool success) =>
+                Social.ReportProgress(GPGIds.achievement_play_500_games, 100.0, (bool success) =>
                 {
                 });
             }
@@ -161,7 +161,7 @@ public partial class Play3Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("HighScorePlay0") > 300 || PlayerPrefs.GetInt("HighScorePlay1") > 300)
                 {
                     PlayerPrefs.SetInt("Un8", 1);
-                    Social.ReportProgress("ACHIEVEMENT_ID_UN8", 100.0, (bool success) =>
+                    Social.ReportProgress(GPGIds.achievement_endless_tiles__300_pts, 100.0, (bool success) =>
                     {
                     });
                 }
@@ -172,7 +172,7 @@ public partial class Play3Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("HighScorePlay0") > 600 || PlayerPrefs.GetInt("HighScorePlay1") > 600)
                 {
                     PlayerPrefs.SetInt("Un9", 1);
-                    Social.ReportProgress("ACHIEVEMENT_ID_UN9", 100.0, (bool success) =>
+                    Social.ReportProgress(GPGIds.achievement_endless_tiles__600_pts, 100.0, (bool success) =>
                     {
                     });
                 }
@@ -183,7 +183,7 @@ public partial class Play3Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
                 {
                     PlayerPrefs.SetInt("Un10", 1);
-                    Social.ReportProgress("ACHIEVEMENT_ID_UN10", 100.0, (bool success) =>
+                    Social.ReportProgress(GPGIds.achievement_limited_tiles__300_pts, 100.0, (bool success) =>
                     {
                     });
                 }
@@ -194,7 +194,7 @@ public partial class Play3Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
                 {
                     PlayerPrefs.SetInt("Un11", 1);
-                    Social.ReportProgress("ACHIEVEMENT_ID_UN11", 100.0, (bool success) =>
+                    Social.ReportProgress(GPGIds.achievement_limited_tiles__200_pts, 100.0, (bool success) =>
                     {
                     });
                 }
