@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -21,4 +22,10 @@ public abstract class Scene
     protected static string Sprite(string name) => GameObject.Find(name).GetComponent<Image>().sprite?.name;
 
     protected static void Tap(string name) => Assert.True(Engine.Tap(name), name + " could not be tapped");
+
+    /// <summary>The black tiles of the row that starts at Button{first}.</summary>
+    protected static string[] Black(int first) =>
+        Enumerable.Range(first, 4).Select(i => "Button" + i).Where(b => Sprite(b) == "BlackS").ToArray();
+
+    protected static T Script<T>() where T : MonoBehaviour => GameObject.Find(typeof(T).Name).GetComponent<T>();
 }
