@@ -28,26 +28,21 @@ namespace GooglePlayGames
             callback(true);
         });
 
-        public void ReportScore(long score, string board, Action<bool> callback)
-        {
-            bool ok = authenticated;
-            Engine.Later(() =>
-            {
-                if (ok)
-                    Scores[board] = score;
-                Engine.Log($"score {score} to {board}: {(ok ? "kept" : "refused, not signed in")}");
-                callback(ok);
-            });
-        }
+        public void ReportScore(long score, string board, Action<bool> callback) =>
+            Keep(Scores, board, score, $"score {score} to {board}", callback);
 
-        public void ReportProgress(string achievement, double progress, Action<bool> callback)
+        public void ReportProgress(string achievement, double progress, Action<bool> callback) =>
+            Keep(Achievements, achievement, progress, $"achievement {achievement} {progress}%", callback);
+
+        /// <summary>Kept only when signed in at the time of the report; answered on the next frame.</summary>
+        void Keep<T>(Dictionary<string, T> store, string id, T value, string what, Action<bool> callback)
         {
             bool ok = authenticated;
             Engine.Later(() =>
             {
                 if (ok)
-                    Achievements[achievement] = progress;
-                Engine.Log($"achievement {achievement} {progress}%: {(ok ? "kept" : "refused, not signed in")}");
+                    store[id] = value;
+                Engine.Log(what + (ok ? ": kept" : ": refused, not signed in"));
                 callback(ok);
             });
         }
