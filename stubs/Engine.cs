@@ -154,7 +154,7 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>The scene as text: canvases shown, texts, the tile grid, the banner, then the events.</summary>
+        /// <summary>The scene as text: canvases shown, texts, images, the tile grid, the banner, then the events.</summary>
         public static string Print()
         {
             var sb = new StringBuilder();
@@ -162,6 +162,9 @@ namespace UnityEngine
             sb.AppendLine("canvases: " + string.Join(", ", objects.Where(o => o.GetComponent<Canvas>() != null && Visible(o)).Select(o => o.name)));
             foreach (var go in objects.Where(o => o.GetComponent<Text>() is Text t && t.enabled && t.text != "" && Visible(o)))
                 sb.AppendLine($"  {go.name}: {go.GetComponent<Text>().text}");
+            var images = objects.Where(o => !Grid.Contains(o) && o.GetComponent<Image>() is Image i && i.enabled && i.sprite != null && Visible(o));
+            if (images.Any())
+                sb.AppendLine("images: " + string.Join(" ", images.Select(o => $"{o.name}={o.GetComponent<Image>().sprite.name}")));
             if (Grid.Count > 0 && Visible(Grid[0]))
             {
                 sb.AppendLine("tiles:");
