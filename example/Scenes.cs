@@ -24,8 +24,7 @@ public static class Scenes
         var start = Canvas("CanvasStart");
         Button("ButtonNhacCu", start, script, "NhacCuClick");
         Button("ButtonPlayGame", start, script, "PlayGameClick");
-        foreach (var handler in new[] { "Play0Cl", "Play1Cl", "Play2Cl", "Play3Cl", "Play4Cl", "Play5Cl", "MoreSongClick", "MoreGameClick", "TrollGameClick", "TopClick", "QuitMeNu", "WatchADSCL" })
-            Button(handler, start, script, handler);
+        Buttons(start, script, "Play0Cl", "Play1Cl", "Play2Cl", "Play3Cl", "Play4Cl", "Play5Cl", "MoreSongClick", "MoreGameClick", "TrollGameClick", "TopClick", "QuitMeNu", "WatchADSCL");
         Child("TextDiamonds", start).AddComponent<Text>();
         var song = Canvas("CanvasSong");
         for (int i = 0; i < 68; i++)
@@ -35,18 +34,10 @@ public static class Scenes
             Button("ButtonBuy" + i, song, script, "ButtonBuy" + i + "CL");
             Child("ImageSong" + i, song).AddComponent<Image>();
         }
-        var quit = Canvas("CanvasQuit");
-        Button("QuitCL", quit, script, "QuitCL");
-        Button("ResumeClick", quit, script, "ResumeClick");
-        var ads = Canvas("CanvasADS");
-        foreach (var handler in new[] { "InApp1CL", "InApp2CL", "AdsNoCL" })
-            Button(handler, ads, script, handler);
-        var ed = Canvas("CanvasED");
-        Button("YesEd", ed, script, "YesEd");
-        Button("NoEd", ed, script, "NoEd");
-        var troll = Canvas("CanvasTROLL");
-        Button("YesTroll", troll, script, "YesTroll");
-        Button("NoTroll", troll, script, "NoTroll");
+        Buttons(Canvas("CanvasQuit"), script, "QuitCL", "ResumeClick");
+        Buttons(Canvas("CanvasADS"), script, "InApp1CL", "InApp2CL", "AdsNoCL");
+        Buttons(Canvas("CanvasED"), script, "YesEd", "NoEd");
+        Buttons(Canvas("CanvasTROLL"), script, "YesTroll", "NoTroll");
         new GameObject("IAPManager").AddComponent<IAPManager>();
     }
 
@@ -80,11 +71,8 @@ public static class Scenes
         Child("ImageGO", over).AddComponent<Image>();
         foreach (var text in new[] { "TextMode", "TextDiamonds", "TextGO", "EasyGO", "HardGO", "ScoreGO" })
             Child(text, over).AddComponent<Text>();
-        foreach (var handler in new[] { "HomeClick", "RePlayClick", "ShareClick", "RateClick", "TopClick", "MoreGameClick" })
-            Button(handler, over, script, handler);
-        var quit = Canvas("CanvasQuit");
-        foreach (var handler in new[] { "ResumeClick", "HomeClick", "QuitClick" })
-            Button(handler, quit, script, handler);
+        Buttons(over, script, "HomeClick", "RePlayClick", "ShareClick", "RateClick", "TopClick", "MoreGameClick");
+        Buttons(Canvas("CanvasQuit"), script, "ResumeClick", "HomeClick", "QuitClick");
     }
 
     /// <summary>Play1's notes: Au[code x 8 + 4 + voice + chedosound], 8 voices of 61 codes, piano (s) then guitar (g).</summary>
@@ -119,6 +107,13 @@ public static class Scenes
         var go = new GameObject(name);
         go.transform.parent = parent.transform;
         return go;
+    }
+
+    /// <summary>Buttons named after their handler, where the code names no object.</summary>
+    static void Buttons(GameObject canvas, MonoBehaviour script, params string[] handlers)
+    {
+        foreach (var handler in handlers)
+            Button(handler, canvas, script, handler);
     }
 
     static GameObject Button(string name, GameObject canvas, MonoBehaviour script, string handler)
