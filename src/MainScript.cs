@@ -565,17 +565,15 @@ public class MainScript : MonoBehaviour {
 		// per Awake, so the first menu load reads 1 and neither canvas can appear until the fourth
 		// load.
 		if (PlayerPrefs.GetInt ("SoLanPlayNew") > 3) {
-				// CanEd keeps showing on every qualifying load while both SoLanYes and SoLanNo are
-				// below 2. Those two counters are raised by YesTroll and NoTroll, not by YesEd and
-				// NoEd.
-				if ((PlayerPrefs.GetInt ("SoLanYes") < 2) && (PlayerPrefs.GetInt ("SoLanNo") < 2)) {
+				// CanEd keeps showing on every qualifying load until YesEd has raised SoLanYesGame1
+				// to 1 or NoEd has raised SoLanNoGame1 to 2.
+				if ((PlayerPrefs.GetInt ("SoLanYesGame1") < 1) && (PlayerPrefs.GetInt ("SoLanNoGame1") < 2)) {
 					CanEd.enabled = true;
 				}
 				// CanTroll is only considered when CanEd stayed hidden on this load and the load
-				// count is even, so the two canvases never open together. It stops once
-				// SoLanYesGame1 reaches 1 or SoLanNoGame1 reaches 2; those counters are raised by
-				// YesEd and NoEd.
-				if ((CanEd.enabled == false) && (PlayerPrefs.GetInt ("SoLanPlayNew") % 2 == 0) && (PlayerPrefs.GetInt ("SoLanYesGame1") < 1) && (PlayerPrefs.GetInt ("SoLanNoGame1") < 2)) {
+				// count is even, so the two canvases never open together. It stops once YesTroll has
+				// raised SoLanYes to 2 or NoTroll has raised SoLanNo to 2.
+				if ((CanEd.enabled == false) && (PlayerPrefs.GetInt ("SoLanPlayNew") % 2 == 0) && (PlayerPrefs.GetInt ("SoLanYes") < 2) && (PlayerPrefs.GetInt ("SoLanNo") < 2)) {
 					CanTroll.enabled = true;
 				}
 		}	
@@ -2843,7 +2841,7 @@ public class MainScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This raises SoLanYes, which is one of the two counters gating CanEd in Start, not CanTroll.
+	/// This raises SoLanYes, one of the two counters gating CanTroll in Start.
 	/// The counter is written before the store page opens, so the count is kept even if the app is
 	/// paused by the store.
 	/// </summary>
@@ -2855,7 +2853,7 @@ public class MainScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This raises SoLanNo, the other counter that stops CanEd after it reaches 2.
+	/// This raises SoLanNo, the other counter that stops CanTroll after it reaches 2.
 	/// </summary>
 	public void NoTroll(){
 		CanTroll.enabled = false;
@@ -2863,7 +2861,7 @@ public class MainScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This raises SoLanYesGame1; once it reaches 1, Start never shows CanTroll again.
+	/// This raises SoLanYesGame1; once it reaches 1, Start never shows CanEd again.
 	/// </summary>
 	public void YesEd() {
 		ClickS.Play ();
@@ -2873,7 +2871,7 @@ public class MainScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This raises SoLanNoGame1; once it reaches 2, Start never shows CanTroll again. No click
+	/// This raises SoLanNoGame1; once it reaches 2, Start never shows CanEd again. No click
 	/// sound plays here, unlike YesEd.
 	/// </summary>
 	public void NoEd(){

@@ -170,7 +170,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void CrossPromotionShowsFromTheFourthLoadUntilItsCountersReachTheirLimits()
+    public void CrossPromotionShowsFromTheFourthLoadUntilItsOwnNoIsTappedTwice()
     {
         Engine.Load("Menu");
         Engine.Load("Menu");
@@ -178,21 +178,26 @@ public class MenuTests : Scene
         Engine.Load("Menu");
         Assert.True(Shown("CanvasED"));
         Assert.False(Shown("CanvasTROLL"));
-        Tap("YesEd");
-        Assert.Equal(1, PlayerPrefs.GetInt("SoLanYesGame1"));
-        Assert.Contains("opened market://details?id=qhpgames.kpoppianotiles", Engine.Events);
-        PlayerPrefs.SetInt("SoLanYesGame1", 0);
-        PlayerPrefs.SetInt("SoLanNo", 2);
+        Tap("NoEd");
+        Engine.Load("Menu");
+        Assert.True(Shown("CanvasED"));
+        Tap("NoEd");
         Engine.Load("Menu");
         Assert.False(Shown("CanvasED"));
+        Assert.True(Shown("CanvasTROLL"));
+        Tap("NoTroll");
+        Engine.Load("Menu");
         Assert.False(Shown("CanvasTROLL"));
         Engine.Load("Menu");
         Assert.True(Shown("CanvasTROLL"));
-        Tap("YesTroll");
-        Assert.Equal(1, PlayerPrefs.GetInt("SoLanYes"));
+        Tap("NoTroll");
+        Engine.Load("Menu");
+        Engine.Load("Menu");
+        Assert.False(Shown("CanvasED"));
         Assert.False(Shown("CanvasTROLL"));
         Tap("TrollGameClick");
         Tap("MoreGameClick");
+        Assert.Contains("opened market://details?id=qhpgames.pianotroll", Engine.Events);
         Assert.Contains("opened https://play.google.com/store/apps/developer?id=zalvaZo+Games", Engine.Events);
     }
 }
