@@ -746,12 +746,9 @@ public class MainScript : MonoBehaviour {
 			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), GPGIds.leaderboard_endless_tiles_hard, (bool success) => {});
 			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), GPGIds.leaderboard_limited_tiles_hard, (bool success) => {});
 			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), GPGIds.leaderboard_limited_tiles_easy, (bool success) => {});
-			// ShowLeaderboardUI is called three times in this block: once after the first four
-			// reports and twice after the last two.
-			Social.ShowLeaderboardUI ();
 			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), GPGIds.leaderboard_rhythm_tiles_easy, (bool success) => {});
 			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), GPGIds.leaderboard_rhythm_tiles_hard, (bool success) => {});
-			Social.ShowLeaderboardUI ();
+			// The leaderboard opens once, after all six reports.
 			Social.ShowLeaderboardUI ();
 		}
 	}

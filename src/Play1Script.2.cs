@@ -30,16 +30,8 @@ public partial class Play1Script : MonoBehaviour
 
         // PlayGame is stored as 1 before login, whether or not authentication succeeds.
         PlayerPrefs.SetInt("PlayGame", 1);
-        // login
-        Social.localUser.Authenticate((bool success) =>
-		{
-            if (success)
-                 PlayerPrefs.SetInt("DaLogin", 1);
-       });
-
-
-
-        // A second login attempt is made only while no earlier success has been stored.
+        // login, only while no success has been stored. Its answer comes later, through the
+        // callback, so scores are reported on a tap after it.
         if (PlayerPrefs.GetInt("DaLogin") == 0)
 		{
 			Social.localUser.Authenticate((bool success) =>
@@ -48,7 +40,7 @@ public partial class Play1Script : MonoBehaviour
                     PlayerPrefs.SetInt("DaLogin", 1);
 
             });
-
+			return;
         }
 
 
@@ -80,9 +72,6 @@ public partial class Play1Script : MonoBehaviour
 
 			});
 
-        Social.ShowLeaderboardUI();
-
-
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"),
 			GPGIds.leaderboard_rhythm_tiles_easy, (bool success) =>
 			{
@@ -94,8 +83,6 @@ public partial class Play1Script : MonoBehaviour
 			{
 
 			});
-
-        Social.ShowLeaderboardUI();
 
         Social.ShowLeaderboardUI();
 

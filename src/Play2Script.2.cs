@@ -29,22 +29,15 @@ public partial class Play2Script : MonoBehaviour {
 		ClickS.Play ();
 		PlayGamesPlatform.Activate();
 		PlayerPrefs.SetInt ("PlayGame", 1);
-		// Authenticate reports its result through a callback. The code does not wait for it, so
-		// the score reports below run whether or not sign-in has finished.
-		Social.localUser.Authenticate ((bool success) => {
-			if(success){
-				PlayerPrefs.SetInt ("DaLogin", 1);
-			}
-		});
-
-		// DaLogin is read straight after the first Authenticate call. The value seen here may come
-		// from an earlier session, not from that call's result.
+		// Sign-in is started only while no success has been stored. Authenticate reports its
+		// result later, through a callback, so the scores are reported on a tap after it.
 		if (PlayerPrefs.GetInt ("DaLogin") == 0) {
 			Social.localUser.Authenticate ((bool success) => {
 				if(success){
 					PlayerPrefs.SetInt ("DaLogin", 1);
 				}
 			});
+			return;
 		}
 		// Each best score is read from PlayerPrefs and sent to its own board. A key that was never
 		// saved reads as 0, so 0 is sent.
@@ -52,11 +45,9 @@ public partial class Play2Script : MonoBehaviour {
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"),GPGIds.leaderboard_endless_tiles_hard,(bool success)=>{});
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"),GPGIds.leaderboard_limited_tiles_hard,(bool success)=>{});
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"),GPGIds.leaderboard_limited_tiles_easy,(bool success)=>{});
-		Social.ShowLeaderboardUI();
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"),GPGIds.leaderboard_rhythm_tiles_easy,(bool success)=>{});
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"),GPGIds.leaderboard_rhythm_tiles_hard,(bool success)=>{});
 		Social.ShowLeaderboardUI();
-		Social.ShowLeaderboardUI ();
 	}
 
 	void Start () {

@@ -28,14 +28,8 @@ public partial class Play3Script : MonoBehaviour {
         GooglePlayGames.PlayGamesPlatform.Activate();
 #endif
         PlayerPrefs.SetInt("PlayGame", 1);
-        Social.localUser.Authenticate((bool success) =>
-        {
-            if (success)
-            {
-                PlayerPrefs.SetInt("DaLogin", 1);
-            }
-
-        });
+        // Sign-in only while no success has been stored; its answer comes later, so the scores
+        // are reported on a tap after it.
         if (PlayerPrefs.GetInt("DaLogin") == 0)
         {
 
@@ -47,6 +41,7 @@ public partial class Play3Script : MonoBehaviour {
                 }
 
             });
+            return;
         }
 
 #if UNITY_ANDROID
@@ -66,8 +61,6 @@ public partial class Play3Script : MonoBehaviour {
         {
         });
 
-        Social.ShowLeaderboardUI();
-
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), GPGIds.leaderboard_rhythm_tiles_easy, success =>
         {
         });
@@ -76,7 +69,6 @@ public partial class Play3Script : MonoBehaviour {
         {
         });
 
-        Social.ShowLeaderboardUI();
 #endif
         Social.ShowLeaderboardUI();
     }

@@ -163,6 +163,7 @@ public class PlayTests : Scene
             Assert.Contains(Engine.Events, e => e.StartsWith("opened https://play.google.com/store/apps/developer"));
             Assert.Contains(Engine.Events, e => e.StartsWith("shared ") && e.Contains("Piano Tiles") && e.Contains("details?id=" + app));
             Assert.Contains("leaderboard shown", Engine.Events);
+            Assert.DoesNotContain(Engine.Events, e => e.EndsWith("refused, not signed in"));
             Assert.Equal(6, PlayGamesPlatform.Instance.Scores.Count);
             Tap("RePlayClick");
             Assert.Equal(scene, Engine.Scene);
