@@ -81,8 +81,8 @@ public partial class Play1Script : MonoBehaviour {
 		
 		
 		
-		// Each check can only lower DoDaiMin, never raise it. It ends no larger than its prior
-		// value or any of the seven lengths.
+		// Each check can only lower DoDaiMin, never raise it, so from int.MaxValue it ends as the
+		// shortest of the seven lengths.
 		if(DoDaiMin>Bai1.Length){DoDaiMin = Bai1.Length;}
 		if(DoDaiMin>Bai2.Length){DoDaiMin = Bai2.Length;}
 		if(DoDaiMin>Bai3.Length){DoDaiMin = Bai3.Length;}
@@ -120,7 +120,7 @@ public partial class Play1Script : MonoBehaviour {
 	}
 	
 	
-	int DoDaiMin;
+	int DoDaiMin = int.MaxValue;
 	public int PosRD;
 	
 	/// <summary>
@@ -253,7 +253,7 @@ public partial class Play1Script : MonoBehaviour {
 					
 					if(imx1.sprite == BlackS)
 					{	
-						if(gox.transform.position.y > gox1.transform.position.y)
+						if(gox.transform.position.y > gox1.transform.position.y && KetThuc != true)
 						{		
 							Speed = 0f;
 							KetThuc = true;
@@ -360,7 +360,7 @@ public partial class Play1Script : MonoBehaviour {
 					
 					if(imx1.sprite == BlackS)
 					{	
-						if(gox.transform.position.y > gox1.transform.position.y)
+						if(gox.transform.position.y > gox1.transform.position.y && KetThuc != true)
 						{		
 							Speed = 0f;
 							KetThuc = true;
@@ -461,7 +461,7 @@ public partial class Play1Script : MonoBehaviour {
 					
 					if(imx1.sprite == BlackS)
 					{	
-						if(gox.transform.position.y > gox1.transform.position.y)
+						if(gox.transform.position.y > gox1.transform.position.y && KetThuc != true)
 						{		
 							Speed = 0f;
 							KetThuc = true;
@@ -556,7 +556,7 @@ public partial class Play1Script : MonoBehaviour {
 					
 					if(imx1.sprite == BlackS)
 					{	
-						if(gox.transform.position.y > gox1.transform.position.y)
+						if(gox.transform.position.y > gox1.transform.position.y && KetThuc != true)
 						{		
 							Speed = 0f;
 							KetThuc = true;

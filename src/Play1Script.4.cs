@@ -519,10 +519,10 @@ public partial class Play1Script : MonoBehaviour
 				CanPlay.enabled = false;
 			}
 		}
-		if (KTPhim1 == true) 
+		if (KTPhim1 == true && KetThuc == false) 
 		{
-			// Time is up for the rest of a chord. The lowest black tile among all 20 buttons is
-			// picked to blink. If none is black, xx stays 1.
+			// Time is up for the rest of a chord in a round still running. The lowest black tile
+			// among all 20 buttons is picked to blink. If none is black, xx stays 1.
 			if (Time.time - TGPhim1 > TGGiuaHaiPhim) 
 			{
 				Speed = 0;

@@ -654,8 +654,8 @@ public partial class Play2Script : MonoBehaviour
 
         // Timeout for the second tile of a half-tapped row. If any tile in 5-8 is still black
         // after TGGiuaHaiPhim seconds, the round fails and that tile blinks. Single-tile rows have
-        // no timeout here.
-        if (KTPhim1 && Time.time - TGPhim1 > TGGiuaHaiPhim)
+        // no timeout here, and a round that already ended is left as it is.
+        if (KTPhim1 && !KetThuc && Time.time - TGPhim1 > TGGiuaHaiPhim)
         {
             for (int i = 5; i < 9; i++)
             {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
  using System;
 public partial class Play3Script : MonoBehaviour {
 
-		int DoDaiMin;
+		int DoDaiMin = int.MaxValue;
 
 	public	int PosRD;
 
@@ -266,11 +266,11 @@ public partial class Play3Script : MonoBehaviour {
 		{
 			// gox is still the button found at the top of this handler. The comparison is strict,
 			// so a tile level with it does not count.
-			if(gox.transform.position.y>gox1.transform.position.y )
+			if(gox.transform.position.y>gox1.transform.position.y && KetThuc==false)
 		{
 
-		// There is no KetThuc test in this condition, so every lower black tile repeats these
-		// steps. ButtonBiBlink ends as the last one in index order.
+		// The KetThuc test in this condition lets only the first lower black tile in index order
+		// end the round and blink.
 		Speed = 0;
 		KetThuc = true;
 		  BDDemBlink = Time.time;
@@ -364,7 +364,7 @@ public partial class Play3Script : MonoBehaviour {
 		imx1 = gox1.GetComponent<Image>();
 		if(imx1.sprite==BlackS)
 		{
-			if(gox.transform.position.y>gox1.transform.position.y)
+			if(gox.transform.position.y>gox1.transform.position.y && KetThuc==false)
 		{
 
 		Speed = 0;
@@ -449,7 +449,7 @@ public partial class Play3Script : MonoBehaviour {
 		imx1 = gox1.GetComponent<Image>();
 		if(imx1.sprite==BlackS)
 		{
-			if(gox.transform.position.y>gox1.transform.position.y )
+			if(gox.transform.position.y>gox1.transform.position.y && KetThuc==false)
 		{
 
 		Speed = 0;
@@ -531,7 +531,7 @@ public partial class Play3Script : MonoBehaviour {
 		imx1 = gox1.GetComponent<Image>();
 		if(imx1.sprite==BlackS)
 		{
-			if(gox.transform.position.y>gox1.transform.position.y)
+			if(gox.transform.position.y>gox1.transform.position.y && KetThuc==false)
 		{
 
 		Speed = 0;

@@ -471,8 +471,8 @@ public partial class Play3Script : MonoBehaviour {
         }
 
         // Part of a chord was tapped but not finished in time, so the lowest black tile is chosen
-        // to blink and the round ends.
-        if (KTPhim1 && Time.time - TGPhim1 > TGGiuaHaiPhim) {
+        // to blink and the round ends. A round that already ended some other way is left as it is.
+        if (KTPhim1 && !KetThuc && Time.time - TGPhim1 > TGGiuaHaiPhim) {
             Speed = 0;
             // Starts above any tile height so the first black tile found is taken; if no tile is
             // black, Button1 blinks.

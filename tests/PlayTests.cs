@@ -14,6 +14,18 @@ public class PlayTests : Scene
             Tap(tile);
     }
 
+    /// <summary>Song 1 in a hard mode: plays rows 0..3 and gives the two black tiles of row 4.</summary>
+    static string[] FirstTwoTileRow(string mode)
+    {
+        PlayerPrefs.SetInt("BaiChon", 1);
+        Tap(mode);
+        PlayFirstFourRows();
+        Engine.Wait(0.4f);
+        var pair = Black(1);
+        Assert.Equal(2, pair.Length);
+        return pair;
+    }
+
     [Fact]
     public void EndlessScrollsBringsNewTilesScoresAndEndsOnAWhiteTap()
     {
@@ -63,13 +75,8 @@ public class PlayTests : Scene
     [Fact]
     public void HardTwoTileRowNeedsBothTilesWithinTheWindow()
     {
-        PlayerPrefs.SetInt("BaiChon", 1);
-        Tap("Play1Cl");
+        var pair = FirstTwoTileRow("Play1Cl");
         var play = Script<Play1Script>();
-        PlayFirstFourRows();
-        Engine.Wait(0.4f);
-        var pair = Black(1);
-        Assert.Equal(2, pair.Length);
         Tap(pair[0]);
         Engine.Wait(0.1f);
         Tap(pair[1]);
@@ -134,6 +141,19 @@ public class PlayTests : Scene
         Assert.False(play.KetThuc);
         Assert.Equal(6, play.CrScore);
         Assert.Equal(7, play.BienChay);
+    }
+
+    [Fact]
+    public void RhythmHardWrongTapAfterHalfAChordBlinksTheWrongTile()
+    {
+        var pair = FirstTwoTileRow("Play5Cl");
+        var play = Script<Play3Script>();
+        Tap(pair[0]);
+        var wrong = Enumerable.Range(1, 4).Select(i => "Button" + i).First(b => Sprite(b) == "WhiteS");
+        Tap(wrong);
+        Assert.True(play.KetThuc);
+        Engine.Wait(0.3f);
+        Assert.Equal(wrong, play.ButtonBiBlink);
     }
 
     [Fact]
