@@ -135,12 +135,12 @@ public partial class Play1Script : MonoBehaviour {
 		// every row a single tap.
 		if(PlayerPrefs.GetInt("EasyMode") == 0)
 		{
-			for(int DoDai = 0;DoDai < DoDaiBai ;DoDai++)
+			for(int i = 0;i < DoDaiBai ;i++)
 			{
 				// A row needs two taps when its entry has two or more characters. Empty or
 				// one-character entries need one.
-				if(bdc[DoDai].Length< 2){MotHai[DoDai] = 1;}
-				else{MotHai[DoDai]= 2;}
+				if(bdc[i].Length< 2){MotHai[i] = 1;}
+				else{MotHai[i]= 2;}
 			}
 			// The first four rows always need a single tap, whatever bdc says. This line needs bdc
 			// to hold at least four entries, or it throws.
@@ -149,9 +149,9 @@ public partial class Play1Script : MonoBehaviour {
 		else
 		{
 			
-			for(int DoDai = 0;DoDai < DoDaiBai ;DoDai++)
+			for(int i = 0;i < DoDaiBai ;i++)
 			{
-				MotHai[DoDai]= 1;
+				MotHai[i]= 1;
 				
 			}
 			
@@ -187,15 +187,15 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 
 				
-				// temp counts this tile plus every other column flag already set. The row
-				// completes when temp reaches MotHai for row BienChay, so a two-tap row needs two
+				// tongptu counts this tile plus every other column flag already set. The row
+				// completes when tongptu reaches MotHai for row BienChay, so a two-tap row needs two
 				// different columns.
-				int temp = 1;
-				if(Kt6){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 					
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -238,17 +238,17 @@ public partial class Play1Script : MonoBehaviour {
 			// outside this tap's row that sits lower on screen means a row was skipped. The round
 			// then ends and that tile blinks with BlackS. Unity's y grows upward, so lower means a
 			// smaller y.
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
 				// The tiles of this tap's own row, Button5 to Button8, are skipped. That way the
 				// second dark tile of a two-tap row is not taken as skipped.
-				if(DoDai != 5 && DoDai != 6 && DoDai != 7 && DoDai != 8)
+				if(i != 5 && i != 6 && i != 7 && i != 8)
 				{
 					// Buttons are looked up by name on every pass, so the scene must keep the
 					// names Button1 to Button20.
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -260,7 +260,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -313,11 +313,11 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
-				if(temp == MotHai[BienChay])
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -349,13 +349,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 5 && DoDai != 6 && DoDai != 7 && DoDai != 8)
+				if(i != 5 && i != 6 && i != 7 && i != 8)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -367,7 +367,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -412,12 +412,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -450,13 +450,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 5 && DoDai != 6 && DoDai != 7 && DoDai != 8)
+				if(i != 5 && i != 6 && i != 7 && i != 8)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -468,7 +468,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -507,12 +507,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -545,13 +545,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 5 && DoDai != 6 && DoDai != 7 && DoDai != 8)
+				if(i != 5 && i != 6 && i != 7 && i != 8)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -563,7 +563,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -602,12 +602,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt6){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -642,15 +642,15 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
 				// Rows are groups of four buttons: 1-4, 5-8, 9-12, 13-16. This excludes the row of
 				// Button1.
-				if(DoDai != 1 && DoDai != 2 && DoDai != 3 && DoDai != 4)
+				if(i != 1 && i != 2 && i != 3 && i != 4)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -664,7 +664,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -693,11 +693,11 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
-				if(temp == MotHai[BienChay])
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -732,13 +732,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 1 && DoDai != 2 && DoDai != 3 && DoDai != 4)
+				if(i != 1 && i != 2 && i != 3 && i != 4)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -750,7 +750,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -783,12 +783,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -828,13 +828,13 @@ public partial class Play1Script : MonoBehaviour {
 		if(KetThuc != true)
 		{
 			
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 1 && DoDai != 2 && DoDai != 3 && DoDai != 4)
+				if(i != 1 && i != 2 && i != 3 && i != 4)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -846,7 +846,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -881,12 +881,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -920,13 +920,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 1 && DoDai != 2 && DoDai != 3 && DoDai != 4)
+				if(i != 1 && i != 2 && i != 3 && i != 4)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -938,7 +938,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -971,12 +971,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt6){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();		
 					KTPhim1 = false;
@@ -1012,13 +1012,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 9 && DoDai != 10 && DoDai != 11 && DoDai != 12)
+				if(i != 9 && i != 10 && i != 11 && i != 12)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1030,7 +1030,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1063,12 +1063,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();
 					KTPhim1 = false;	
@@ -1108,13 +1108,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 9 && DoDai != 10 && DoDai != 11 && DoDai != 12)
+				if(i != 9 && i != 10 && i != 11 && i != 12)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1126,7 +1126,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1159,12 +1159,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();		
 					KTPhim1 = false;
@@ -1204,13 +1204,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 9 && DoDai != 10 && DoDai != 11 && DoDai != 12)
+				if(i != 9 && i != 10 && i != 11 && i != 12)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1221,7 +1221,7 @@ public partial class Play1Script : MonoBehaviour {
 							KetThuc = true;
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1253,12 +1253,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -1294,13 +1294,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 9 && DoDai != 10 && DoDai != 11 && DoDai != 12)
+				if(i != 9 && i != 10 && i != 11 && i != 12)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1312,7 +1312,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1354,12 +1354,12 @@ public partial class Play1Script : MonoBehaviour {
 				
 				
 				
-				int temp = 1;
-				if(Kt6){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -1398,13 +1398,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 13 && DoDai != 14 && DoDai != 15 && DoDai != 16)
+				if(i != 13 && i != 14 && i != 15 && i != 16)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1416,7 +1416,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 
@@ -1449,12 +1449,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -1493,13 +1493,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 13 && DoDai != 14 && DoDai != 15 && DoDai != 16)
+				if(i != 13 && i != 14 && i != 15 && i != 16)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1511,7 +1511,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1544,12 +1544,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
-				if(Kt8){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
+				if(Kt8){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();	
 					KTPhim1 = false;
@@ -1589,13 +1589,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 13 && DoDai != 14 && DoDai != 15 && DoDai != 16)
+				if(i != 13 && i != 14 && i != 15 && i != 16)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1607,7 +1607,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							
@@ -1638,12 +1638,12 @@ public partial class Play1Script : MonoBehaviour {
 				CrScore = CrScore+1;
 				
 				
-				int temp = 1;
-				if(Kt5){temp = temp +1;}
-				if(Kt7){temp = temp +1;}
-				if(Kt6){temp = temp +1;}
+				int tongptu = 1;
+				if(Kt5){tongptu = tongptu +1;}
+				if(Kt7){tongptu = tongptu +1;}
+				if(Kt6){tongptu = tongptu +1;}
 				
-				if(temp == MotHai[BienChay])
+				if(tongptu == MotHai[BienChay])
 				{
 					ChuyenMau();		
 					KTPhim1 = false;
@@ -1680,13 +1680,13 @@ public partial class Play1Script : MonoBehaviour {
 		
 		if(KetThuc != true)
 		{
-			for(int DoDai = 1;DoDai < 21 ;DoDai++)
+			for(int i = 1;i < 21 ;i++)
 			{
 				
 				
-				if(DoDai != 13 && DoDai != 14 && DoDai != 15 && DoDai != 16)
+				if(i != 13 && i != 14 && i != 15 && i != 16)
 				{
-					gox1 = GameObject.Find("Button"+DoDai.ToString());//Ktra mau o`day khac k`?
+					gox1 = GameObject.Find("Button"+i.ToString());//Ktra mau o`day khac k`?
 					imx1 = gox1.GetComponent<Image>();
 					
 					if(imx1.sprite == BlackS)
@@ -1698,7 +1698,7 @@ public partial class Play1Script : MonoBehaviour {
 
 							BDDemBlink = Time.time;
 							MauBiBlink = BlackS;
-							ButtonBiBlink = "Button"+DoDai.ToString();
+							ButtonBiBlink = "Button"+i.ToString();
 							PlayFail();
 							KTBlink = true;
 							

@@ -34,23 +34,23 @@ public partial class Play1Script : MonoBehaviour
 				Kt5 = true;
 				CrScore++;
 				// Counts this key plus the other bottom keys already hit in this step. For
-				// example, if Kt6 and Kt8 are set when Button17 is hit, aa is 3.
-				int aa = 1;
+				// example, if Kt6 and Kt8 are set when Button17 is hit, tongptu is 3.
+				int tongptu = 1;
 				if (Kt6 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt7 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt8 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				// MotHai[BienChay] is the number of tiles the current step needs. The step
 				// advances only once all of them are hit.
-				if (aa == MotHai [BienChay]) 
+				if (tongptu == MotHai [BienChay]) 
 				{
 					ChuyenMau ();
 					KTPhim1 = false;
@@ -124,20 +124,20 @@ public partial class Play1Script : MonoBehaviour
 				imx.sprite = BlueS;
 				Kt6 = true;
 				CrScore++;
-				int aa = 1;
+				int tongptu = 1;
 				if (Kt5 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt7 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt8 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
-				if (aa == MotHai [BienChay]) 
+				if (tongptu == MotHai [BienChay]) 
 				{
 					ChuyenMau ();
 					KTPhim1 = false;
@@ -205,20 +205,20 @@ public partial class Play1Script : MonoBehaviour
 				imx.sprite = BlueS;
 				Kt7 = true;
 				CrScore++;
-				int aa = 1;
+				int tongptu = 1;
 				if (Kt5 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt6 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt8 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
-				if (aa == MotHai [BienChay]) 
+				if (tongptu == MotHai [BienChay]) 
 				{
 					ChuyenMau ();
 					KTPhim1 = false;
@@ -286,20 +286,20 @@ public partial class Play1Script : MonoBehaviour
 				imx.sprite = BlueS;
 				Kt8 = true;
 				CrScore++;
-				int aa = 1;
+				int tongptu = 1;
 				if (Kt5 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt6 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
 				if (Kt7 == true)
 				{
-					aa = aa + 1;
+					tongptu = tongptu + 1;
 				}
-				if (aa == MotHai [BienChay]) 
+				if (tongptu == MotHai [BienChay]) 
 				{
 					ChuyenMau ();
 					KTPhim1 = false;
@@ -378,7 +378,7 @@ public partial class Play1Script : MonoBehaviour
 				}
 			}
 		}
-		// The hit flags must be cleared before the next step, or the next aa count would include
+		// The hit flags must be cleared before the next step, or the next tongptu count would include
 		// the keys from this step.
 		Kt5 = false;
 		Kt6 = false;

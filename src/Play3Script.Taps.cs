@@ -206,23 +206,23 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt5 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
 		// The row advances only when this tile plus the other lanes whose Kt flag is already set
 		// equals MotHai for the current row. For example, with MotHai 2 the first tap gives 1 and
 		// waits, and the second lane's tap gives 2 and calls ChuyenMau.
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -316,20 +316,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt6 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -401,20 +401,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt7 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -483,20 +483,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt8 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -569,20 +569,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt5 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -652,20 +652,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt6 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -731,20 +731,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt7 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -809,20 +809,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt8 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -888,20 +888,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt5 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -969,20 +969,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt6 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -1048,20 +1048,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt7 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -1127,20 +1127,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt8 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -1205,20 +1205,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt5 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -1284,20 +1284,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt6 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt7)
 		{
-		bdch++;
+		tongptu++;
 		}
 				if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;
@@ -1363,20 +1363,20 @@ public partial class Play3Script : MonoBehaviour {
 		imx.sprite = BlueS;
 		Kt7 = true;
 		CrScore++;
-		int bdch = 1;
+		int tongptu = 1;
 		if(Kt5)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt6)
 		{
-		bdch++;
+		tongptu++;
 		}
 		if(Kt8)
 		{
-		bdch++;
+		tongptu++;
 		}
-		if(bdch==MotHai[BienChay])
+		if(tongptu==MotHai[BienChay])
 		{
 		ChuyenMau();
 		KTPhim1 = false;

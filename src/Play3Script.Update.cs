@@ -27,21 +27,21 @@ public partial class Play3Script : MonoBehaviour {
                 Kt8 = true;
                 CrScore += 1;
                 // Counts the lanes tapped for the current chord, this one included; with Kt5 and
-                // Kt7 already set, temp is 3.
-                int temp = 1;
+                // Kt7 already set, tongptu is 3.
+                int tongptu = 1;
                 if (Kt5) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt7) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt6) {
-                    temp++;
+                    tongptu++;
                 }
                 // When the count reaches MotHai[BienChay] the chord's notes play and the lane
                 // flags reset. Otherwise each partial tap restarts TGPhim1, and Update ends the
                 // round if the chord is not finished within TGGiuaHaiPhim.
-                if (temp == MotHai[BienChay]) {
+                if (tongptu == MotHai[BienChay]) {
                     ChuyenMau();
                     KTPhim1 = false;
                 } else {
@@ -95,17 +95,17 @@ public partial class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore += 1;
-                int temp = 1;
+                int tongptu = 1;
                 if (Kt6) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt7) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt8) {
-                    temp++;
+                    tongptu++;
                 }
-                if (temp == MotHai[BienChay]) {
+                if (tongptu == MotHai[BienChay]) {
                     ChuyenMau();
                     KTPhim1 = false;
                 } else {
@@ -156,17 +156,17 @@ public partial class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore += 1;
-                int temp = 1;
+                int tongptu = 1;
                 if (Kt5) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt7) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt8) {
-                    temp++;
+                    tongptu++;
                 }
-                if (temp == MotHai[BienChay]) {
+                if (tongptu == MotHai[BienChay]) {
                     ChuyenMau();
                     KTPhim1 = false;
                 } else {
@@ -215,17 +215,17 @@ public partial class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore += 1;
-                int temp = 1;
+                int tongptu = 1;
                 if (Kt5) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt6) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt8) {
-                    temp++;
+                    tongptu++;
                 }
-                if (temp == MotHai[BienChay]) {
+                if (tongptu == MotHai[BienChay]) {
                     ChuyenMau();
                     KTPhim1 = false;
                 } else {
@@ -274,17 +274,17 @@ public partial class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore += 1;
-                int temp = 1;
+                int tongptu = 1;
                 if (Kt5) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt6) {
-                    temp++;
+                    tongptu++;
                 }
                 if (Kt7) {
-                    temp++;
+                    tongptu++;
                 }
-                if (temp == MotHai[BienChay]) {
+                if (tongptu == MotHai[BienChay]) {
                     ChuyenMau();
                     KTPhim1 = false;
                 } else {
