@@ -879,15 +879,15 @@ public partial class Play3Script : MonoBehaviour {
             textSong.text = TenBai67;
         }
         Init(BaiDuocChon);
-        for (int z = 0; z < BaiDuocChon.Length; z++)
+        for (int i = 0; i < BaiDuocChon.Length; i++)
         {
-            string j = string.Empty;
-            for (int kl = 0; kl < ((string)(BaiDuocChon[z])).Length; kl++)
+            string tam = string.Empty;
+            for (int j = 0; j < BaiDuocChon[i].Length; j++)
             {
-                j += CharToNum(BaiDuocChon[z][kl]);
+                tam += CharToNum(BaiDuocChon[i][j]);
 
             }
-            BaiDuocChon[z] = j;
+            BaiDuocChon[i] = tam;
 
 
 

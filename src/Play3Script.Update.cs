@@ -394,7 +394,7 @@ public partial class Play3Script : MonoBehaviour {
             KTSetKetThuc = true;
             CanGuide.enabled = false;
             // Each point of the round adds one gem; a missing key reads as 0.
-            PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + (int)(CrScore));
+            PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") + CrScore);
             TextDM.text = PlayerPrefs.GetInt("Diamonds").ToString();
             // Only a strictly higher score counts as a new best; a tie shows the stored best
             // score.
